@@ -1,0 +1,90 @@
+using UnityEngine;
+
+[System.Serializable]
+public class House : MonoBehaviour
+{
+	private Transform thisTransform;
+	private float Distna;
+	private bool isLoad;
+	public Texture[] TextureSet;
+	public int i;
+	
+	public virtual void Awake()
+	{
+		if (GameController.SantaMode == 2 || GameController.SantaMode == 3)
+		{
+			i = GameController.BGtextureSet;
+		}
+		else
+		{
+			i = 0;
+		}
+		renderer.material.mainTexture = TextureSet[i];
+	}
+	
+	public virtual void Start()
+	{
+		isLoad = false;
+		thisTransform = transform;
+		if (GameController.SantaMode == 3)
+		{
+			if (iPhoneSettings.generation == iPhoneGeneration.iPad1Gen || iPhoneSettings.generation == iPhoneGeneration.iPad2Gen || iPhoneSettings.generation == iPhoneGeneration.iPad3Gen || (int)iPhoneSettings.generation == 10002)
+			{
+				Distna = 12;
+			}
+			if (iPhoneSettings.generation == iPhoneGeneration.iPhone5 || (int)iPhoneSettings.generation == 10001)
+			{
+				Distna = 18;
+			}
+			else
+			{
+				Distna = 15;
+			}
+		}
+		if (GameController.SantaMode == 1)
+		{
+			Distna = -10;
+			Debug.Log("Santa Mode 1");
+		}
+		if (GameController.SantaMode == 2)
+		{
+			if (iPhoneSettings.generation == iPhoneGeneration.iPad1Gen || iPhoneSettings.generation == iPhoneGeneration.iPad2Gen || iPhoneSettings.generation == iPhoneGeneration.iPad3Gen || (int)iPhoneSettings.generation == 10002)
+			{
+				Distna = 15;
+			}
+			if (iPhoneSettings.generation == iPhoneGeneration.iPhone5 || (int)iPhoneSettings.generation == 10001)
+			{
+				Distna = 35;
+			}
+			else
+			{
+				Distna = 20;
+			}
+			Distna = 20;
+		}
+	}
+	
+	public virtual void Update()
+	{
+		float num = transform.position.y - Camera.main.transform.position.y;
+		Vector3 vector = new Vector3((float)0, (float)0, num);
+		float x = Camera.main.ViewportToWorldPoint(vector).x;
+		Vector3 vector2 = new Vector3((float)1, (float)0, num);
+		float x2 = Camera.main.ViewportToWorldPoint(vector2).x;
+		if (GameController.SantaMode == 3)
+		{
+			if (!(thisTransform.position.x >= 60))
+			{
+				GameController.AriveHome = true;
+			}
+		}
+		if (!(thisTransform.position.x >= (x2 + Distna)))
+		{
+			GameController.AriveHome = true;
+			if (GameController.SantaMode == 3)
+			{
+				Destroy((itemMoment1)(thisTransform.gameObject.GetComponent(typeof(itemMoment1))));
+			}
+		}
+	}
+}

@@ -1,0 +1,29 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class BGTextureMove4 : MonoBehaviour
+{
+	private float offsetX;
+
+	public BGTextureMove4()
+	{
+	}
+
+	public virtual void Start()
+	{
+	}
+
+	public virtual void Update()
+	{
+		if ((!GameController.TimeTheEnd && !GameController.IsPause) && !GameController.IsGameOver && !GameController.IsGameSucsec && !GameController.AriveHome)
+		{
+			renderer.material.mainTextureOffset = new Vector2(-offsetX, 0);
+			offsetX = offsetX - 0.00015f;
+			if (!(offsetX < 0.999f))
+			{
+				offsetX = 0;
+			}
+		}
+	}
+}

@@ -1,0 +1,15 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class HouseMove : MonoBehaviour
+{
+private Transform thisTransform;
+public virtual void Start () {
+	thisTransform = transform ;
+}
+
+public virtual void Update () {
+		if(!GameController.AriveHome)thisTransform.Translate(-0.3f,0,0);
+	}
+}
