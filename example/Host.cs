@@ -7,6 +7,7 @@ public static class Host
 {
 	// Build settings: levels by index, the rest by name.
 	static readonly string[] levels = { "Menu", "Story", "TouchFly", "SantaRun", "Loading", "SantaDive" };
+	static readonly string[] modes = { "", "SantaRun", "TouchFly", "SantaDive" };
 	public static string scene;
 	public static bool ended;
 	static int frame;
@@ -24,6 +25,7 @@ public static class Host
 			case "Menu": Scenes.Menu(); break;
 			case "Story": Scenes.Story(); break;
 			case "Loading": Scenes.Loading(); break;
+			case "TouchFly": Scenes.TouchFly(); break;
 			default:
 				Console.WriteLine("Scene: " + name + " (this level is not built yet)");
 				return false;
@@ -49,7 +51,7 @@ public static class Host
 		{
 			Play();
 			Engine.Step();
-			if (!ended && GameController.SantaMode != 0 && (GameController.IsGameOver || GameController.IsGameSucsec) && Scenes.buttonHome != null && scene != "Menu" && scene != "Story" && scene != "Loading")
+			if (!ended && Array.IndexOf(modes, scene) > 0 && (GameController.IsGameOver || GameController.IsGameSucsec))
 			{
 				ended = playedLevel = true;
 				endFrame = frame;
@@ -69,6 +71,8 @@ public static class Host
 			GameObject.Find("Menu").GetComponent<MenuScript>().cmdPlay();
 		if (scene == "Story" && frame % 20 == 0)
 			GameObject.Find("Story").GetComponent<santaStory>().cmdTouchNext();
+		if (scene == "TouchFly")
+			Input.SetButton("Fire1", frame % 30 < 14);
 		if (ended && frame == endFrame + 60)
 		{
 			Resum next = Scenes.buttonPlayNext.GetComponent<Resum>();

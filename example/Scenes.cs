@@ -81,10 +81,13 @@ public static partial class Scenes
 	}
 
 	// The part every level shares: the game's rules and HUD, pause, mute, lives, and the end panels.
-	public static GameController Level(int mode)
+	static GameController Level(int mode)
 	{
 		GameController game = With<GameController>("GameController");
 		game.santaModePrivate = mode;
+		game.GGiftMovementSpeed = -10;
+		game.GGiftRotationSpeed = 75;
+		game.GEnemyMovementSpeed = -8;
 		game.MusicBG = new[] { Clip("music 1"), Clip("music 2"), Clip("music 3") };
 		game.ScoreText = With<exSpriteFont>("ScoreText").gameObject;
 		game.GiftText = With<exSpriteFont>("GiftText").gameObject;

@@ -6,9 +6,7 @@ public class ButtonTests
 {
 	public ButtonTests()
 	{
-		Play.Load("Menu");
-		Engine.Clear();
-		Scenes.Level(2);
+		Play.Level("TouchFly");
 		GameController.score = 500;
 		GameController.giftCount = 9;
 		GameController.lives = 0;
