@@ -26,6 +26,7 @@ public static class Host
 			case "Story": Scenes.Story(); break;
 			case "Loading": Scenes.Loading(); break;
 			case "TouchFly": Scenes.TouchFly(); break;
+			case "SantaRun": Scenes.SantaRun(); break;
 			default:
 				Console.WriteLine("Scene: " + name + " (this level is not built yet)");
 				return false;
@@ -71,6 +72,8 @@ public static class Host
 			GameObject.Find("Menu").GetComponent<MenuScript>().cmdPlay();
 		if (scene == "Story" && frame % 20 == 0)
 			GameObject.Find("Story").GetComponent<santaStory>().cmdTouchNext();
+		if (scene == "SantaRun" && frame % 3 == 0)
+			Input.PressMouse();
 		if (scene == "TouchFly")
 			Input.SetButton("Fire1", frame % 30 < 14);
 		if (ended && frame == endFrame + 60)

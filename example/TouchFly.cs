@@ -76,7 +76,7 @@ public static partial class Scenes
 		GameObject snow = Obj("Snow");
 		snow.AddComponent<Renderer>();
 		snow.AddComponent<SnowTexture>();
-		Camera(player.transform).gameObject.AddComponent<CameraY>().Taget = player.transform;
+		Camera(8).gameObject.AddComponent<CameraY>().Taget = player.transform;
 	}
 
 	// A row of gifts moving left, each turning; one of them may be a power-up with the given tag.
@@ -101,14 +101,14 @@ public static partial class Scenes
 	{
 		GameObject house = Engine.Prefab(Obj("House"));
 		house.tag = "Home";
-		Box(house, 6, 6, 4, true);
+		Box(house, 6, 6, 12, true);
 		house.AddComponent<House>().TextureSet = Textures("house", 3);
 		return house.transform;
 	}
 
-	static Camera Camera(Transform follow)
+	static Camera Camera(float x)
 	{
-		GameObject view = Obj("Camera", follow.position.x + 8, 0, -10);
+		GameObject view = Obj("Camera", x, 0, -10);
 		view.tag = "MainCamera";
 		return view.AddComponent<Camera>();
 	}

@@ -1,5 +1,6 @@
 // Stand-in for Unity's physics: axis-aligned boxes only. Bodies fall by gravity and move by their
-// velocity, a solid body lands on a solid box, triggers send enter, stay and exit; rays hit boxes.
+// velocity, a solid body coming down on a solid box lands on it, triggers send enter, stay and exit;
+// rays hit boxes.
 using System;
 using System.Collections.Generic;
 
@@ -115,7 +116,7 @@ namespace UnityEngine
 					Vector3 amin, amax, bmin, bmax;
 					Bounds(a, out amin, out amax);
 					Bounds(b, out bmin, out bmax);
-					if (b.isTrigger || Body(b) == body || !Overlap(a, b) || amin.y + amax.y <= bmin.y + bmax.y)
+					if (b.isTrigger || Body(b) == body || !Overlap(a, b) || amin.y < bmax.y - 1)
 						continue;
 					Vector3 at = a.transform.position;
 					at.y += bmax.y - amin.y;

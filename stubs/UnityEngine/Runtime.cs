@@ -152,9 +152,10 @@ namespace UnityEngine
 			source = new System.Random(seed);
 		}
 
+		// min..max-1; with min above max, as Unity does, max+1..min.
 		public static int Range(int min, int max)
 		{
-			return min < max ? source.Next(min, max) : min;
+			return min <= max ? (min == max ? min : source.Next(min, max)) : min - source.Next(min - max);
 		}
 
 		public static float Range(float min, float max)

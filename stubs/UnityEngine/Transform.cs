@@ -21,11 +21,12 @@ namespace UnityEngine
 			get { return parentTransform; }
 			set
 			{
-				Vector3 keep = position;
+				Vector3 keep = position, size = lossyScale;
 				Quaternion turn = rotation;
 				Attach(value);
 				position = keep;
 				rotation = turn;
+				localScale = Divide(size, value == null ? new Vector3(1, 1, 1) : value.lossyScale);
 			}
 		}
 
@@ -50,10 +51,14 @@ namespace UnityEngine
 					localPosition = value;
 					return;
 				}
-				Vector3 local = Quaternion.Inverse(parentTransform.rotation) * (value - parentTransform.position);
-				Vector3 scale = parentTransform.lossyScale;
-				localPosition = new Vector3(scale.x == 0 ? local.x : local.x / scale.x, scale.y == 0 ? local.y : local.y / scale.y, scale.z == 0 ? local.z : local.z / scale.z);
+				localPosition = Divide(Quaternion.Inverse(parentTransform.rotation) * (value - parentTransform.position), parentTransform.lossyScale);
 			}
+		}
+
+		// Divides by the scale, leaving a part whose scale is zero as it is.
+		static Vector3 Divide(Vector3 v, Vector3 scale)
+		{
+			return new Vector3(scale.x == 0 ? v.x : v.x / scale.x, scale.y == 0 ? v.y : v.y / scale.y, scale.z == 0 ? v.z : v.z / scale.z);
 		}
 
 		public Quaternion rotation
