@@ -27,8 +27,9 @@ public static class Host
 			case "Loading": Scenes.Loading(); break;
 			case "TouchFly": Scenes.TouchFly(); break;
 			case "SantaRun": Scenes.SantaRun(); break;
+			case "SantaDive": Scenes.SantaDive(); break;
 			default:
-				Console.WriteLine("Scene: " + name + " (this level is not built yet)");
+				Console.WriteLine("Scene: " + name + " (no such scene)");
 				return false;
 		}
 		Console.WriteLine("Scene: " + name);
@@ -45,7 +46,7 @@ public static class Host
 
 	public static void Main(string[] args)
 	{
-		UnityEngine.Random.InitState(7);
+		UnityEngine.Random.InitState(4);
 		bool running = Load(args.Length > 0 ? args[0] : "Menu");
 		bool playedLevel = false;
 		for (int f = 0; running && f < 40000; f++)
@@ -74,6 +75,8 @@ public static class Host
 			GameObject.Find("Story").GetComponent<santaStory>().cmdTouchNext();
 		if (scene == "SantaRun" && frame % 3 == 0)
 			Input.PressMouse();
+		if (scene == "SantaDive")
+			Input.AddTouch(TouchPhase.Moved, new Vector2(480, 320 + frame % 60), new Vector2(0, frame % 60 < 30 ? 30 : -30));
 		if (scene == "TouchFly")
 			Input.SetButton("Fire1", frame % 30 < 14);
 		if (ended && frame == endFrame + 60)
