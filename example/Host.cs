@@ -8,10 +8,11 @@ public static class Host
 	// Build settings: levels by index, the rest by name.
 	static readonly string[] levels = { "Menu", "Story", "TouchFly", "SantaRun", "Loading", "SantaDive" };
 	static readonly string[] modes = { "", "SantaRun", "TouchFly", "SantaDive" };
-	public static string scene;
-	public static bool ended;
+	static string scene;
+	static bool ended;
 	static int frame;
 	static int endFrame;
+	static float finger;
 
 	public static bool Load(object level)
 	{
@@ -76,7 +77,11 @@ public static class Host
 		if (scene == "SantaRun" && frame % 3 == 0)
 			Input.PressMouse();
 		if (scene == "SantaDive")
-			Input.AddTouch(TouchPhase.Moved, new Vector2(480, 320 + frame % 60), new Vector2(0, frame % 60 < 30 ? 30 : -30));
+		{
+			float drag = frame % 60 < 30 ? 30 : -30;
+			finger += drag;
+			Input.AddTouch(TouchPhase.Moved, new Vector2(480, 320 + finger), new Vector2(0, drag));
+		}
 		if (scene == "TouchFly")
 			Input.SetButton("Fire1", frame % 30 < 14);
 		if (ended && frame == endFrame + 60)

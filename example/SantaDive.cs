@@ -20,21 +20,8 @@ public static partial class Scenes
 		dive.playerUm = Obj("playerUm", -8, 1, 0, santa.transform).transform;
 		Obj("Umbrella", -8, 1, 0, dive.playerUm);
 		dive.Fire = Obj("Fire", -8, -1, 0, santa.transform).transform;
-		PlayerAttacting attack = santa.AddComponent<PlayerAttacting>();
-		attack.points = 10;
-		attack.partFX = attack.starFX = Engine.Prefab(Obj("Sparkle"));
-		attack.HeartFX = Engine.Prefab(Obj("HeartSparkle"));
-		attack.Pause = pause;
-		attack.RedWarm = redWarm;
-		attack.buttonReload = buttonReload;
-		attack.buttonHome = buttonHome;
-		attack.buttonPlayNext = buttonPlayNext;
-		attack.GameOVerMenu = gameOverPanel.transform;
-		attack.playhvenreq = playHaven;
-		game.player = santa;
-		game.sheil.transform.parent = santa.transform;
-		Box(game.sheil, 12, 12, 2, true);
-		game.frontsheil.transform.parent = santa.transform;
+		Attacker(santa);
+		Shields(game, santa);
 
 		SpanserEnmeyDive enemies = With<SpanserEnmeyDive>("EnemySpawner");
 		enemies.transform.position = new Vector3(30, 0, 0);

@@ -23,23 +23,11 @@ public static partial class Scenes
 		GameObject body = Obj("SantaBody", 0, -3, 1, santa.transform);
 		body.tag = "Player";
 		Box(body, 1.5f, 2, 2, true);
-		PlayerAttacting attack = body.AddComponent<PlayerAttacting>();
-		attack.points = 10;
-		attack.partFX = attack.starFX = Engine.Prefab(Obj("Sparkle"));
-		attack.HeartFX = Engine.Prefab(Obj("HeartSparkle"));
-		attack.Pause = pause;
-		attack.RedWarm = redWarm;
-		attack.buttonReload = buttonReload;
-		attack.buttonHome = buttonHome;
-		attack.buttonPlayNext = buttonPlayNext;
-		attack.GameOVerMenu = gameOverPanel.transform;
-		attack.playhvenreq = playHaven;
+		Attacker(body);
 		Obj("Santa_Skeleton", 0, -3, 1, santa.transform);
 		Obj("ColliderSanataUp", 0, -2, 1, santa.transform).AddComponent<AudioSource>();
 		Obj("Umbrella", 0, -3, 1).AddComponent<um>();
-		game.player = santa;
-		game.sheil.transform.parent = santa.transform;
-		game.frontsheil.transform.parent = santa.transform;
+		Shields(game, santa);
 
 		Camera view = Camera(15);
 		view.gameObject.AddComponent<Smooth2D>().Taget = santa.transform;
@@ -95,6 +83,22 @@ public static partial class Scenes
 
 		With<TextureMove>("Ground").TextureSet = Textures("ground", 3);
 		With<Shield>("Snowfall");
+	}
+
+	// Santa's part that meets gifts, power-ups, enemies and the house, and ends the level.
+	static void Attacker(GameObject on)
+	{
+		PlayerAttacting attack = on.AddComponent<PlayerAttacting>();
+		attack.points = 10;
+		attack.partFX = attack.starFX = Engine.Prefab(Obj("Sparkle"));
+		attack.HeartFX = Engine.Prefab(Obj("HeartSparkle"));
+		attack.Pause = pause;
+		attack.RedWarm = redWarm;
+		attack.buttonReload = buttonReload;
+		attack.buttonHome = buttonHome;
+		attack.buttonPlayNext = buttonPlayNext;
+		attack.GameOVerMenu = gameOverPanel.transform;
+		attack.playhvenreq = playHaven;
 	}
 
 	// A road piece 33.5 long at the road's scale: its box (tag LastWay), the wall at its head that

@@ -29,10 +29,7 @@ public static partial class Scenes
 		GameObject engine = Obj("Engine", -1, 0, 0, player.transform);
 		engine.AddComponent<RotatingEnginePlayer>();
 		Obj("EngineFire", 0, 0, 0, engine.transform).AddComponent<EngineBossFire>().BGspeed = 2;
-		game.player = player;
-		game.sheil.transform.parent = player.transform;
-		Box(game.sheil, 12, 12, 2, true);
-		game.frontsheil.transform.parent = player.transform;
+		Shields(game, player);
 
 		EnemySpawner enemies = With<EnemySpawner>("EnemySpawner");
 		enemies.transform.position = new Vector3(25, 0, 0);
@@ -77,6 +74,15 @@ public static partial class Scenes
 		snow.AddComponent<Renderer>();
 		snow.AddComponent<SnowTexture>();
 		Camera(8).gameObject.AddComponent<CameraY>().Taget = player.transform;
+	}
+
+	// The magnet's shield, whose box pulls gifts in, and the bell's shield, both around Santa.
+	static void Shields(GameController game, GameObject santa)
+	{
+		game.player = santa;
+		game.sheil.transform.parent = santa.transform;
+		Box(game.sheil, 12, 12, 2, true);
+		game.frontsheil.transform.parent = santa.transform;
 	}
 
 	// A row of gifts moving left, each turning; one of them may be a power-up with the given tag.

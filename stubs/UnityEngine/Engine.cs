@@ -10,7 +10,6 @@ namespace UnityEngine
 	public static class Engine
 	{
 		public const float step = 1f / 30f;
-		public static int errors;
 		internal static readonly List<GameObject> objects = new List<GameObject>();
 		internal static readonly List<KeyValuePair<Object, float>> destroys = new List<KeyValuePair<Object, float>>();
 		static readonly List<Routine> routines = new List<Routine>();
@@ -124,9 +123,9 @@ namespace UnityEngine
 			}
 		}
 
+		// A script's exception is printed and the frame goes on, as in Unity.
 		static void Report(Exception e)
 		{
-			errors++;
 			Console.WriteLine("Exception: " + e);
 		}
 
