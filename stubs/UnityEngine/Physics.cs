@@ -76,11 +76,8 @@ namespace UnityEngine
 			max = center + half;
 		}
 
-		static bool Overlap(BoxCollider a, BoxCollider b)
+		static bool Overlap(Vector3 amin, Vector3 amax, Vector3 bmin, Vector3 bmax)
 		{
-			Vector3 amin, amax, bmin, bmax;
-			Bounds(a, out amin, out amax);
-			Bounds(b, out bmin, out bmax);
 			return amin.x < bmax.x && bmin.x < amax.x && amin.y < bmax.y && bmin.y < amax.y && amin.z < bmax.z && bmin.z < amax.z;
 		}
 
@@ -106,17 +103,21 @@ namespace UnityEngine
 				go.transform.position = go.transform.position + body.velocity * dt;
 			}
 			List<BoxCollider> all = Colliders();
+			Rigidbody[] bodies = all.ConvertAll<Rigidbody>(Body).ToArray();
 			foreach (BoxCollider a in all)
 			{
 				Rigidbody body = a.gameObject.rigidbody;
 				if (a.isTrigger || body == null || body.isKinematic)
 					continue;
-				foreach (BoxCollider b in all)
+				for (int j = 0; j < all.Count; j++)
 				{
+					BoxCollider b = all[j];
+					if (b.isTrigger || bodies[j] == body)
+						continue;
 					Vector3 amin, amax, bmin, bmax;
 					Bounds(a, out amin, out amax);
 					Bounds(b, out bmin, out bmax);
-					if (b.isTrigger || Body(b) == body || !Overlap(a, b) || amin.y < bmax.y - 1)
+					if (!Overlap(amin, amax, bmin, bmax) || amin.y < bmax.y - 1)
 						continue;
 					Vector3 at = a.transform.position;
 					at.y += bmax.y - amin.y;
@@ -125,13 +126,15 @@ namespace UnityEngine
 						body.velocity.y = 0;
 				}
 			}
+			Vector3[] mins = new Vector3[all.Count], maxs = new Vector3[all.Count];
+			for (int i = 0; i < all.Count; i++)
+				Bounds(all[i], out mins[i], out maxs[i]);
 			HashSet<KeyValuePair<Collider, Collider>> now = new HashSet<KeyValuePair<Collider, Collider>>();
 			for (int i = 0; i < all.Count; i++)
 				for (int j = i + 1; j < all.Count; j++)
 				{
 					BoxCollider a = all[i], b = all[j];
-					Rigidbody ra = Body(a), rb = Body(b);
-					if ((ra == null && rb == null) || ra == rb || (!a.isTrigger && !b.isTrigger) || !Overlap(a, b))
+					if (bodies[i] == bodies[j] || (!a.isTrigger && !b.isTrigger) || !Overlap(mins[i], maxs[i], mins[j], maxs[j]))
 						continue;
 					now.Add(a.id < b.id ? new KeyValuePair<Collider, Collider>(a, b) : new KeyValuePair<Collider, Collider>(b, a));
 				}
