@@ -16,28 +16,32 @@ public class ButtonTests
 		controllerVar.countPlayTime = 1;
 	}
 
-	static void AssertReset()
+	static void AssertReset(int mode = 1)
 	{
 		Assert.Equal(0, GameController.score);
 		Assert.Equal(0, GameController.giftCount);
 		Assert.Equal(1, GameController.lives);
-		Assert.Equal(1, GameController.SantaMode);
+		Assert.Equal(mode, GameController.SantaMode);
 		Assert.Equal(100f, AllGameController.timeForPlay);
 		Assert.Equal(4, Application.levelAsked);
 	}
 
-	[Fact]
-	public void ReloadStartsTheRunAgain()
+	[Theory]
+	[InlineData("Reload", 1, "SantaRun", 2)]
+	[InlineData("RelaodFly", 2, "TouchFly", 5)]
+	[InlineData("ReloadDive", 3, "SantaDive", 7)]
+	public void ReloadStartsTheSameModeAgain(string button, int mode, string level, int state)
 	{
-		Scenes.buttonReload.GetComponent<ReloadLavel>().Reload();
-		AssertReset();
+		ReloadLavel reload = Scenes.buttonReload.GetComponent<ReloadLavel>();
+		reload.GetType().GetMethod(button).Invoke(reload, null);
+		AssertReset(mode);
 		Assert.Equal(1f, GameController.LevelSanta);
-		Assert.Equal("SantaRun", Loading.sceneName);
-		Assert.Equal(2, controllerVar.countState);
+		Assert.Equal(level, Loading.sceneName);
+		Assert.Equal(state, controllerVar.countState);
 		controllerVar.countPlayTime = 3;
-		controllerVar.countState = 7;
-		Scenes.buttonReload.GetComponent<ReloadLavel>().ReloadDive();
-		Assert.Equal(7, controllerVar.countState);
+		controllerVar.countState = 9;
+		reload.GetType().GetMethod(button).Invoke(reload, null);
+		Assert.Equal(9, controllerVar.countState);
 	}
 
 	[Fact]

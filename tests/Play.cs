@@ -6,6 +6,8 @@ static class Play
 	public static void Load(string scene)
 	{
 		Time.timeScale = 1;
+		// The clock starts again, so that a test sees the same frames whichever tests ran before it.
+		typeof(Time).GetProperty("time").SetValue(null, 0f);
 		Application.levelAsked = null;
 		Host.Load(scene);
 	}
@@ -20,6 +22,7 @@ static class Play
 		AllGameController.muteOn = false;
 		AllGameController.timeForPlay = timeForPlay;
 		PlayerPrefs.DeleteAll();
+		iPhoneSettings.generation = iPhoneGeneration.Unknown;
 		Random.InitState(1);
 		Load(scene);
 		Frames(1);

@@ -1,3 +1,4 @@
+using System.Reflection;
 using UnityEngine;
 using Xunit;
 
@@ -65,5 +66,52 @@ public class SantaDiveTests
 		Assert.False(GameController.IsGameOver);
 		Assert.Equal(2f, GameController.LevelSanta);
 		Assert.Equal(70f, AllGameController.timeForPlay);
+	}
+
+	[Fact]
+	public void ArrivingHomeSetsSantaUpOnceAndAnIPadHouseStopsTwelveFromTheEdge()
+	{
+		Dive(100);
+		PlayerDive dive = santa.GetComponent<PlayerDive>();
+		GameController.AriveHome = true;
+		Play.Frames(1);
+		Assert.Equal("beer2", dive.santaMes.animation.playing);
+		dive.santaMes.animation.Stop();
+		Vector3 at = santa.position;
+		Play.Frames(1);
+		Assert.Null(dive.santaMes.animation.playing);
+		float step = santa.position.x - at.x;
+		Time.timeScale = 2;
+		Play.Frames(1);
+		Assert.NotEqual(0f, step);
+		Assert.Equal(at.x + 3 * step, santa.position.x, 3);
+
+		Time.timeScale = 1;
+		GameController.AriveHome = false;
+		iPhoneSettings.generation = iPhoneGeneration.iPad2Gen;
+		Camera.main.transform.position += new Vector3(100, 0, 0);
+		Transform house = Play.Meet(Play.Get<SpanserEnmeyDive>("EnemySpawner").House, 0).transform;
+		float edge = Camera.main.ViewportToWorldPoint(new Vector3(1, 0, house.position.y - Camera.main.transform.position.y)).x;
+		house.position = new Vector3(edge + 13.5f, house.position.y, house.position.z);
+		Play.Frames(1);
+		Assert.False(GameController.AriveHome);
+		house.position = new Vector3(edge + 11.5f, house.position.y, house.position.z);
+		Play.Frames(1);
+		Assert.True(GameController.AriveHome);
+	}
+
+	[Fact]
+	public void SpawnIntervalsHoldUntilTheNextSpawn()
+	{
+		Dive(100);
+		Play.Frames(160);
+		SpanserGiftDive gifts = Play.Get<SpanserGiftDive>("GiftSpawner");
+		FieldInfo heat = typeof(SpanserGiftDive).GetField("timeHeat", BindingFlags.NonPublic | BindingFlags.Instance);
+		object interval = heat.GetValue(gifts);
+		SpanserEnmeyDive enemies = Play.Get<SpanserEnmeyDive>("EnemySpawner");
+		int spawn = enemies.Spawn;
+		Play.Frames(20);
+		Assert.Equal(interval, heat.GetValue(gifts));
+		Assert.Equal(spawn, enemies.Spawn);
 	}
 }

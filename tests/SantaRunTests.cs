@@ -35,6 +35,18 @@ public class SantaRunTests
 	}
 
 	[Fact]
+	public void SantaRunsAsFarInALongFrameAsInTheFramesItTakesTheTime()
+	{
+		float x = santa.position.x;
+		Play.Frames(1);
+		float step = santa.position.x - x;
+		Time.timeScale = 2;
+		Play.Frames(1);
+		Assert.NotEqual(0f, step);
+		Assert.Equal(x + 3 * step, santa.position.x, 3);
+	}
+
+	[Fact]
 	public void RunningPastTheRoadsEndSantaFallsAndTheGameEnds()
 	{
 		for (int i = 0; i < 200 && !GameController.IsGameOver; i++)

@@ -53,6 +53,18 @@ public class TouchFlyTests
 	}
 
 	[Fact]
+	public void TheMagnetPullsATurnedGiftStraightTowardSanta()
+	{
+		GameController.UseMag = true;
+		Transform row = Play.Meet(Play.Get<GiftRendomSpawn>("GiftSpawner").GiftArray, 1).transform;
+		Transform gift = row.GetChild(1);
+		gift.eulerAngles = new Vector3(0, 90, 0);
+		Play.Frames(3);
+		Assert.True(gift.position.x - row.position.x < 2, "pulled to " + (gift.position.x - row.position.x));
+		Assert.Equal(0f, gift.position.z, 3);
+	}
+
+	[Fact]
 	public void EnemiesTakeALifeAndTheLastEndsTheGame()
 	{
 		GameController.lives = 2;
@@ -70,6 +82,16 @@ public class TouchFlyTests
 		Assert.True(GameController.IsGameOver);
 		Assert.True(Scenes.gameOverPanel.GetComponent<UIPanel>().shown);
 		Assert.True(Scenes.buttonHome.active && Scenes.buttonReload.active && !Scenes.buttonPlayNext.active);
+	}
+
+	[Fact]
+	public void TheEnemySpacingHoldsUntilTheNextEnemy()
+	{
+		EnemySpawner enemies = Play.Get<EnemySpawner>("EnemySpawner");
+		Play.Frames(160);
+		int spawn = enemies.Spawn;
+		Play.Frames(20);
+		Assert.Equal(spawn, enemies.Spawn);
 	}
 
 	[Fact]

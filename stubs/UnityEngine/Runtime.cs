@@ -1,5 +1,6 @@
 // Stand-in for Unity's static services: Time, Input (set by the host), Mathf, Random, Debug,
-// Application (records the level asked for), PlayerPrefs (in memory), iPhoneSettings, yields.
+// Application (records the level asked for), PlayerPrefs (in memory), iPhoneSettings (the device's
+// model: none known, unless a test sets one), yields.
 using System;
 using System.Collections.Generic;
 
@@ -228,6 +229,6 @@ namespace UnityEngine
 
 	public static class iPhoneSettings
 	{
-		public static iPhoneGeneration generation { get { return iPhoneGeneration.Unknown; } }
+		public static iPhoneGeneration generation { get; set; }
 	}
 }

@@ -19,8 +19,8 @@ public class BGTextureMove4 : MonoBehaviour
 		if ((!GameController.TimeTheEnd && !GameController.IsPause) && !GameController.IsGameOver && !GameController.IsGameSucsec && !GameController.AriveHome)
 		{
 			renderer.material.mainTextureOffset = new Vector2(-offsetX, 0);
-			offsetX = offsetX - 0.00015f;
-			if (!(offsetX < 0.999f))
+			offsetX = offsetX - 0.00015f * 30 * Time.deltaTime;
+			if (!(offsetX > -0.999f))
 			{
 				offsetX = 0;
 			}

@@ -50,6 +50,8 @@ public class PlayerDive : MonoBehaviour
 
 	private float mouseDelta;
 
+	private bool isSetPlayer;
+
 	public PlayerDive()
 	{
 		smoothY = 1f;
@@ -123,12 +125,16 @@ public class PlayerDive : MonoBehaviour
 			}
 			if (GameController.AriveHome == true && !checkIt)
 			{
-				thisTransform.Translate(-0.7f, 0, 0);
-				StartCoroutine(setPlayer());
+				thisTransform.Translate(-0.7f * 30 * Time.deltaTime, 0, 0);
+				if (!isSetPlayer)
+				{
+					isSetPlayer = true;
+					StartCoroutine(setPlayer());
+				}
 			}
 			else if (checkIt == true && !isRuner)
 			{
-				thisTransform.Translate(-0.7f, 0, 0);
+				thisTransform.Translate(-0.7f * 30 * Time.deltaTime, 0, 0);
 				int X;
 				var X_curly2 = (X = -30);
 				Vector3 transformEulerRotation2;
@@ -145,7 +151,7 @@ public class PlayerDive : MonoBehaviour
 			}
 			if (isRuner == true)
 			{
-				thisTransform.Translate(0, 0, -0.1f);
+				thisTransform.Translate(0, 0, -0.1f * 30 * Time.deltaTime);
 			}
 
 			float clampY1 = Mathf.Clamp(thisTransform.position.y, -13, 13);

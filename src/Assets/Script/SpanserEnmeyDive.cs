@@ -26,6 +26,8 @@ public class SpanserEnmeyDive : MonoBehaviour
 
 	private Transform Player;
 
+	private bool isSpawnSet;
+
 	public virtual void Start()
 	{
 		thisTransform = transform;
@@ -39,6 +41,9 @@ public class SpanserEnmeyDive : MonoBehaviour
 		{
 			if (GameController.timePluse < (GameController.timeTheEnd - 15))
 			{
+				if (!isSpawnSet)
+				{
+				isSpawnSet = true;
 				if (GameController.LevelSanta == 1)
 				{
 					Spawn = Random.Range(9, 20);
@@ -79,9 +84,11 @@ public class SpanserEnmeyDive : MonoBehaviour
 				{
 					Spawn = Random.Range(1, 1);
 				}
+				}
 				if ((GameController.timePluse > (lastShot + Spawn)) && GameController.spwners == true)
 				{
 					lastShot = GameController.timePluse;
+					isSpawnSet = false;
 					Transform enemy;
 					if (Random.Range(1, 3) == 1)
 					{

@@ -63,6 +63,7 @@ public class SpanserGiftDive : MonoBehaviour
 		timeHeatLastShoot = 2.639999f;
 		timeStar = 10.11904f;
 		timeStarLastShoot = 3.69f;
+		setTGift();
 	}
 
 	public virtual void setTGift()
@@ -133,7 +134,6 @@ public class SpanserGiftDive : MonoBehaviour
 	{
 		if (!GameController.TimeTheEnd && !GameController.IsPause && !GameController.IsGameOver && !GameController.IsGameSucsec && GameController.timePluse <= (GameController.timeTheEnd - 15) && GameController.spwners == true)
 		{
-			setTGift();
 			if (GameController.timePluse > (lastShot + timeGift))
 			{
 				Tofire();
@@ -142,11 +142,13 @@ public class SpanserGiftDive : MonoBehaviour
 			{
 				createHeat();
 				timeHeatLastShoot = GameController.timePluse;
+				setTGift();
 			}
 			if (((timeMagnet + timeMagnetLastShoot) < GameController.timePluse) && !GameController.UseMag)
 			{
 				createMagnet();
 				timeMagnetLastShoot = GameController.timePluse;
+				setTGift();
 			}
 			if (((timeBell + timeBellLastShoot) < GameController.timePluse) && !GameController.BellActive)
 			{
@@ -222,7 +224,7 @@ public class SpanserGiftDive : MonoBehaviour
 	{
 		int randY = Random.Range(-8, 8);
 		lastShot = GameController.timePluse;
-		int giftSkins = Random.Range(1, 6);
+		int giftSkins = Random.Range(1, 7);
 		Transform giftskin = null;
 		if (giftSkins == 1)
 		{

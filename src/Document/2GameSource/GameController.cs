@@ -125,7 +125,7 @@ public class GameController : MonoBehaviour
     }
     public void setLevel()
     {
-        GlobleGiftMovementSpeed = GlobleGiftMovementSpeed - ((LevelSanta + 4) / 10);
+        GGiftMovementSpeed = GGiftMovementSpeed - ((LevelSanta + 4) / 10);
         GEnemyMovementSpeed = GEnemyMovementSpeed - ((LevelSanta + 4) / 10);
         BGSpeed = BGSpeed + ((LevelSanta + 0.5f) / 100);
     }

@@ -41,7 +41,7 @@ public class GiftRendomSpawn : MonoBehaviour {
     public void Tofire()
     {
         lastShot = GameController.timePluse;
-        functionID = Random.Range(0, 9);  //สุ่มฟังชั่น
+        functionID = Random.Range(0, 10);  //สุ่มฟังชั่น
         switch (functionID)  // คือ ฟังชั่น ถ้าเป็น 0 ให้ทำอันนี้
         {
             case 0:

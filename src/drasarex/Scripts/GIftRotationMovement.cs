@@ -63,11 +63,11 @@ public class GIftRotationMovement : MonoBehaviour
         {
             if (GameController.bellpower)
             {
-                this.transform.Translate(this.dir * this.speedDir * 2f * Time.deltaTime, Space.Self);
+                this.transform.Translate(this.dir * this.speedDir * 2f * Time.deltaTime, Space.World);
             }
             else
             {
-                this.transform.Translate(this.dir * this.speedDir * Time.deltaTime, Space.Self);
+                this.transform.Translate(this.dir * this.speedDir * Time.deltaTime, Space.World);
             }
         }
     }

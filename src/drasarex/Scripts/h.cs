@@ -10,6 +10,7 @@ public class EnemySpawner : MonoBehaviour
     private float lastShot;
     public Vector3 iniPos;
     public Transform House;
+    private bool isSpawnSet;
 
     public virtual void Start()
     {
@@ -22,6 +23,9 @@ public class EnemySpawner : MonoBehaviour
         bool spawnOn = true;
         if (!GameController.TimeTheEnd && !GameController.IsPause && !GameController.IsGameOver && !GameController.IsGameSucsec && GameController.timePluse < (GameController.timeTheEnd - 15f))
         {
+            if (!this.isSpawnSet)
+            {
+            this.isSpawnSet = true;
             if (GameController.LevelSanta == 1)
             {
                 this.Spawn = UnityEngine.Random.Range(9, 15);
@@ -62,6 +66,7 @@ public class EnemySpawner : MonoBehaviour
             {
                 this.Spawn = UnityEngine.Random.Range(1, 1);
             }
+            }
             float newY = Mathf.PingPong(Time.time, 3f);
             Vector3 position = this.transform.position;
             position.y = newY;
@@ -80,6 +85,7 @@ public class EnemySpawner : MonoBehaviour
                 if (timeRunning)
                 {
                     this.lastShot = GameController.timePluse;
+                    this.isSpawnSet = false;
                     UnityEngine.Object.Instantiate(this.Enemy1, this.transform.position, Quaternion.identity);
                 }
             }

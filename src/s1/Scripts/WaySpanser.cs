@@ -541,7 +541,7 @@ public class WaySpanser : MonoBehaviour
 
 
 			
-			way=(Transform)Instantiate(Way33,new Vector3(thisTransform.position.x+des,transform.position.y,transform.position.z),Quaternion.identity);
+			way=(Transform)Instantiate(Way33,new Vector3(thisTransform.position.x+des,transform.position.y+posY,transform.position.z),Quaternion.identity);
 			way.name="way33";
 			((WayStatuse)way.gameObject.GetComponent(typeof(WayStatuse))).IsHead=true;
 			ob1=way;	//For Create Next way

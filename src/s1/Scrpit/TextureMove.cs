@@ -22,7 +22,7 @@ public class TextureMove : MonoBehaviour
 			renderer.material.mainTexture=TextureSet[i];
 			renderer.material.mainTextureOffset=new Vector2(offsetX,0);
 
-			offsetX+=GameController.BGgroundSpeed*0.02f;
+			offsetX+=GameController.BGgroundSpeed*Time.deltaTime;
 
 			if(offsetX >=0.999f)
 				offsetX=0;

@@ -15,7 +15,7 @@ public class GingerSrow : MonoBehaviour
 		thisTransform.gameObject.AddComponent(typeof(Destroyer));
 		timeSphere = 0;
 		RanShooting = Random.Range(1, 3);
-		ran1 = Random.Range(59, 60);
+		ran1 = Random.Range(59f, 60f);
 	}
 	
 	public virtual void Update()

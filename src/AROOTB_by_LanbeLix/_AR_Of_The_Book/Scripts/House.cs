@@ -32,7 +32,7 @@ public class House : MonoBehaviour
 			{
 				Distna = 12;
 			}
-			if (iPhoneSettings.generation == iPhoneGeneration.iPhone5 || (int)iPhoneSettings.generation == 10001)
+			else if (iPhoneSettings.generation == iPhoneGeneration.iPhone5 || (int)iPhoneSettings.generation == 10001)
 			{
 				Distna = 18;
 			}

@@ -10,6 +10,6 @@ public virtual void Start () {
 }
 
 public virtual void Update () {
-		if(!GameController.AriveHome)thisTransform.Translate(-0.3f,0,0);
+		if(!GameController.AriveHome)thisTransform.Translate(-0.3f * 30 * Time.deltaTime,0,0);
 	}
 }

@@ -68,7 +68,7 @@ public class PlayerRun
 		if (GameController.TimeTheEnd == false  && GameController.IsPause == false
 			&& GameController.IsGameOver == false && GameController.IsGameSucsec == false) {
 			
-                    SantaPlayer.Translate(Movx * 1.2f, 0, 0);
+                    SantaPlayer.Translate(Movx * 1.2f * 30 * Time.deltaTime, 0, 0);
 			
 			if(isJump == true && ColliderDown.isDown == false){
 					GoJump();

@@ -37,6 +37,8 @@ public class SpawnserItem
 	
 	public float timeMagnetLastShoot;
 
+	private bool isTimeSet;
+
 	public virtual void  Start()
 	{
 		thisTransform = transform;
@@ -58,6 +60,8 @@ public class SpawnserItem
 		if (GameController.timePluse <= GameController.timeTheEnd - 15  && GameController.IsPause == false 
 			&& GameController.IsGameOver == false && GameController.IsGameSucsec == false) {
 			
+		if (isTimeSet == false) {
+		isTimeSet = true;
 		if(GameController.LevelSanta == 1){
 				timeGift = (int)tGift;
 				timeHeat = UnityEngine.Random.Range(25,35);
@@ -117,6 +121,7 @@ public class SpawnserItem
 				timeHeat = UnityEngine.Random.Range(5,10);
 				timeMagnet = UnityEngine.Random.Range(5,10);
 		}
+		}
 		
 		if ((timeGift + timeGiftLastShoot) < GameController.timePluse) {
               		RanddomItem();
@@ -126,11 +131,13 @@ public class SpawnserItem
 		if ((timeHeat + timeHeatLastShoot) < GameController.timePluse) {
                     	createHeat();
                     	timeHeatLastShoot = GameController.timePluse;
+                    	isTimeSet = false;
 		}
 		
 		if ((timeMagnet + timeMagnetLastShoot) < GameController.timePluse && GameController.UseMag == false) {
                         createMagnet();
                         timeMagnetLastShoot = GameController.timePluse;
+                        isTimeSet = false;
 		}
 		}
 	}

@@ -30,7 +30,7 @@ public GameObject target ;
 
 	    float delayTODie = 0.1f;
 
-	    int timeDestroy = 3;
+	    float timeDestroy = 3;
  		if(col.gameObject.tag == "PlayerCol"){
  		if (GameController.SantaMode == 2){
  		
@@ -79,7 +79,7 @@ public GameObject target ;
  		if(col.gameObject.tag == "Player" && GameController.BellActive == isHit){
 		 	    
 		if (GameController.SantaMode == 3){
-		timeDestroy = (int)delayTODie;
+		timeDestroy = delayTODie;
 		}else{
 		timeDestroy = 3 ;
 		animation.CrossFade("enemydie");
