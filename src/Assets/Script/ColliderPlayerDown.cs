@@ -1,4 +1,3 @@
-using Boo.Lang.Runtime;
 using UnityEngine;
 using System.Collections;
 
@@ -116,11 +115,11 @@ public class ColliderPlayerDown : MonoBehaviour
 			PlayerRun.Movx = 0.2f;
 			coliderDie.active = true;
 			PlayerRun.oneClick = 2;
-			Debug.Log(RuntimeServices.op_Addition("exit way", ((Object)other.gameObject).name));
+			Debug.Log("exit way" + other.gameObject.name);
 		}
 		if (other.gameObject.tag == "LastWay1" && !isStay && !PlayerRun.isJump && !ColliderDown.isDown)
 		{
-			Debug.Log(RuntimeServices.op_Addition("exit way", ((Object)other.gameObject).name));
+			Debug.Log("exit way" + other.gameObject.name);
 			PlayerRun.Movx = 0.2f;
 			PlayerRun.oneClick = 2;
 			coliderDie.active = true;

@@ -1,6 +1,5 @@
 using System.Collections;
 using UnityEngine;
-using Boo.Lang;
 
 [System.Serializable]
 public class PlayerAttacting : MonoBehaviour

@@ -42,7 +42,7 @@ public static int[] GetIntArray(string key)
         int[] intArr = new int[strArr.Length];
         for (int i = 0; i < strArr.Length; i++)
         {
-            intArr[i] = UnityScript.Lang.UnityBuiltins.parseInt(strArr[i]); }
+            intArr[i] = int.Parse(strArr[i]); }
         return intArr;
     }
     return new int[0];
@@ -94,7 +94,7 @@ public static float[] GetFloatArray(string key)
         float[] floatArr = new float[strArr.Length];
         for (int i = 0; i < strArr.Length; i++)
         {
-            floatArr[i] = UnityScript.Lang.UnityBuiltins.parseFloat(strArr[i]); }
+            floatArr[i] = float.Parse(strArr[i]); }
         return floatArr;
     }
     return new float[0];
