@@ -6,10 +6,6 @@ public class BGTextureMove2 : MonoBehaviour
 {
 	private float offsetX;
 
-	public BGTextureMove2()
-	{
-	}
-
 	public virtual void Start()
 	{
 	}

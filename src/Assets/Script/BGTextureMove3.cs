@@ -6,10 +6,6 @@ public class BGTextureMove3 : MonoBehaviour
 {
 	private float offsetX;
 
-	public BGTextureMove3()
-	{
-	}
-
 	public virtual void Start()
 	{
 	}

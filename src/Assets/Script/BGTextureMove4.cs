@@ -6,10 +6,6 @@ public class BGTextureMove4 : MonoBehaviour
 {
 	private float offsetX;
 
-	public BGTextureMove4()
-	{
-	}
-
 	public virtual void Start()
 	{
 	}

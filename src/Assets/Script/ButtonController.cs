@@ -4,10 +4,6 @@ using UnityEngine;
 [Serializable]
 public class ButtonController : MonoBehaviour
 {
-	public ButtonController()
-	{
-	}
-
 	public virtual void Start()
 	{
 	}

@@ -8,10 +8,6 @@ public class ColiderDie : MonoBehaviour
 
 	public Transform PlayerSanta;
 
-	public ColiderDie()
-	{
-	}
-
 	public virtual void Start()
 	{
 		thisTransform = transform;

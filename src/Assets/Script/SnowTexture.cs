@@ -12,4 +12,4 @@ public class SnowTexture : MonoBehaviour {
 	offsety += 0.4f * Time.deltaTime;		
 	}
 	
- }// end of class SnowTexture
+}

@@ -14,10 +14,6 @@ public class TextureDivMove : MonoBehaviour
 
 	public int i;
 
-	public TextureDivMove()
-	{
-	}
-
 	public virtual void Start()
 	{
 		i = GameController.BGtextureSet;

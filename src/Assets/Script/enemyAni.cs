@@ -140,4 +140,4 @@ public GameObject target ;
 
 	}
 	
- }// end of class enemyAni
+}

@@ -7,4 +7,4 @@ public class heartfxrotation : MonoBehaviour {
 		transform.Rotate( 0 , 0 , speed * Time.deltaTime );
 	}
 	
- }// end of class heartfxrotation
+}

@@ -16,4 +16,4 @@ public class iteamMovemet : MonoBehaviour {
 		}
 	}
 	
- }// end of class iteamMovemet
+}

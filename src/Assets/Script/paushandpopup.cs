@@ -54,4 +54,4 @@ public GameObject gameController ;
 		
 	}
 	
- }// end of class paushandpopup
+}

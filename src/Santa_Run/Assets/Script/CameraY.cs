@@ -24,6 +24,4 @@ public class CameraY : MonoBehaviour
 
 		thisTransform.position = new Vector3 (newx, thisTransform.position.y, thisTransform.position.z);
 	}
-
-	public virtual void Main(){}
 }

@@ -35,6 +35,4 @@ public class GingerUmWak : MonoBehaviour
 			thisTransform.Translate (0, -GameController.GlobleEnemyMovementSpeed * Time.deltaTime, 0);		
 		
 	}
-
-	public virtual void Main(){}
 }

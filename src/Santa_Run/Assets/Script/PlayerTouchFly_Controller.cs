@@ -228,6 +228,4 @@ public class PlayerTouchFly_Controller : MonoBehaviour
 	
 		Pause.active = false;
 	}
-
-	public virtual void Main(){}
 }

@@ -24,6 +24,4 @@ public class RendomMovementUPdown : MonoBehaviour
 		}
 		
 	}
-
-	public virtual void Main(){}
 }

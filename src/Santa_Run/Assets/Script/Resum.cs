@@ -93,6 +93,4 @@ public class Resum : MonoBehaviour
 		if (GameController.SantaMode == 1)
 			setMenuZero ();
 	}
-
-	public virtual void Main(){}
 }

@@ -18,6 +18,4 @@ public class RotatingEnginePlayer : MonoBehaviour
 			transform.eulerAngles = new Vector3(0,180,-1);
 		
 	}
-
-	public virtual void Main(){}
 }

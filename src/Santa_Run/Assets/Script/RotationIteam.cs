@@ -10,6 +10,4 @@ public class RotationIteam : MonoBehaviour
 	{
 		transform.Rotate (0, GameController.GlobleGiftRotationSpeed * Time.deltaTime, 0);
 	}
-
-	public virtual void Main(){}
 }
