@@ -25,7 +25,7 @@ public class ColiderInWay : MonoBehaviour
 			Debug.Log("ColiderInway");
 			PlayerRun.Movx = 0;
 			PlayerRun.oneClick = 2;
-			PlSanta.gameObject.rigidbody.AddForce((float)0, (float)(-80), (float)0);
+			PlSanta.gameObject.rigidbody.AddForce(0, -80, 0);
 		}
 	}
 	
@@ -37,7 +37,7 @@ public class ColiderInWay : MonoBehaviour
 			PlSanta.collider.isTrigger = true;
 			PlayerRun.oneClick = 2;
 			PlayerRun.Movx = 0;
-			PlSanta.gameObject.rigidbody.AddForce((float)0, (float)(-80), (float)0);
+			PlSanta.gameObject.rigidbody.AddForce(0, -80, 0);
 		}
 	}
 }

@@ -46,7 +46,7 @@ public class ColliderPlayerDown : MonoBehaviour
 		yield return new WaitForSeconds(0.2f);
 		RedWarm.active = false;
 		RedWarm.transform.GetChild(0).gameObject.active = false;
-		yield return new WaitForSeconds((float)3);
+		yield return new WaitForSeconds(3);
 		Time.timeScale = 0f;
 	}
 	
@@ -61,7 +61,7 @@ public class ColliderPlayerDown : MonoBehaviour
 			temp.y = y;
 			PSanta.position = temp;
 			col.gameObject.tag = "Untagged";
-			Destroy((GingerSrow)(col.gameObject.GetComponent(typeof(GingerSrow))));
+			Destroy(col.gameObject.GetComponent(typeof(GingerSrow)));
 			Destroy(col.gameObject.collider);
 		}
 		if (col.gameObject.tag == "Bear")
@@ -88,7 +88,7 @@ public class ColliderPlayerDown : MonoBehaviour
 			temp = ColDown.position;
 			temp.y = y;
 			ColDown.position = temp;
-			if (((Object)col.gameObject).name == "way43")
+			if (col.gameObject.name == "way43")
 			{
 				temp = ColDown.position;
 				temp.y = -0.5f;
@@ -102,7 +102,7 @@ public class ColliderPlayerDown : MonoBehaviour
 	
 	public virtual void OnTriggerExit(Collider other)
 	{
-		if (other.gameObject.tag == "LastWay" && ((Object)other.gameObject).name != "way44" && ((Object)other.gameObject).name != "ColiderInway" && !PlayerRun.isJump && !ColliderDown.isDown && (bool)(Object)other)
+		if (other.gameObject.tag == "LastWay" && other.gameObject.name != "way44" && other.gameObject.name != "ColiderInway" && !PlayerRun.isJump && !ColliderDown.isDown && (bool)other)
 		{
 			isStay = false;
 		}
@@ -110,7 +110,7 @@ public class ColliderPlayerDown : MonoBehaviour
 		{
 			isStay = false;
 		}
-		if (other.gameObject.tag == "LastWay" && ((Object)other.gameObject).name != "way44" && ((Object)other.gameObject).name != "ColiderInway" && !isStay && !PlayerRun.isJump && !ColliderDown.isDown)
+		if (other.gameObject.tag == "LastWay" && other.gameObject.name != "way44" && other.gameObject.name != "ColiderInway" && !isStay && !PlayerRun.isJump && !ColliderDown.isDown)
 		{
 			PlayerRun.Movx = 0.2f;
 			coliderDie.active = true;
@@ -128,7 +128,7 @@ public class ColliderPlayerDown : MonoBehaviour
 	
 	public virtual IEnumerator setattactPlayerFirst()
 	{
-		yield return new WaitForSeconds((float)2);
+		yield return new WaitForSeconds(2);
 		attactPlayerFirst = false;
 	}
 	

@@ -16,9 +16,9 @@ public class DestroyWay : MonoBehaviour
 	
 	public virtual void OnTriggerExit(Collider other)
 	{
-		if (other.gameObject.tag == "LastWay" && ((Object)other.gameObject).name != "way44" && ((Object)other.gameObject).name != "ColiderInway")
+		if (other.gameObject.tag == "LastWay" && other.gameObject.name != "way44" && other.gameObject.name != "ColiderInway")
 		{
-			if (((Object)other.gameObject).name == "Way44")
+			if (other.gameObject.name == "Way44")
 			{
 				Destroy(other.gameObject.transform.parent.gameObject);
 			}

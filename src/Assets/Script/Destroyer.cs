@@ -13,7 +13,7 @@ public class Destroyer : MonoBehaviour
 	public virtual void Update()
 	{
 		float num = transform.position.y - Camera.main.transform.position.y;
-		Vector3 vector = new Vector3((float)0, (float)0, num);
+		Vector3 vector = new Vector3(0, 0, num);
 		float x = Camera.main.ViewportToWorldPoint(vector).x;
 		if (!((thisTransform.position.x + GameController.timeDestroyer) >= x))
 		{

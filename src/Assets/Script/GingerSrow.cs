@@ -23,14 +23,14 @@ public class GingerSrow : MonoBehaviour
 		if (!GameController.TimeTheEnd && !GameController.IsPause && !GameController.IsGameOver && !GameController.IsGameSucsec)
 		{
 			float num = transform.position.y - Camera.main.transform.position.y;
-			Vector3 vector = new Vector3((float)0, (float)0, num);
+			Vector3 vector = new Vector3(0, 0, num);
 			float x = Camera.main.ViewportToWorldPoint(vector).x;
-			Vector3 vector2 = new Vector3((float)1, (float)0, num);
+			Vector3 vector2 = new Vector3(1, 0, num);
 			float x2 = Camera.main.ViewportToWorldPoint(vector2).x;
 			if (thisTransform.position.x <= (x + ran1) && (timeSphere + 5) < Time.time && RanShooting == 2)
 			{
 				Transform transform;
-				transform = (Transform)Instantiate(Sphere, new Vector3(thisTransform.position.x, -5.75f, (float)1), Quaternion.identity);
+				transform = (Transform)Instantiate(Sphere, new Vector3(thisTransform.position.x, -5.75f, 1), Quaternion.identity);
 				if (!(transform.gameObject == null))
 				{
 					transform.name = "Sphere";

@@ -67,9 +67,9 @@ public class House : MonoBehaviour
 	public virtual void Update()
 	{
 		float num = transform.position.y - Camera.main.transform.position.y;
-		Vector3 vector = new Vector3((float)0, (float)0, num);
+		Vector3 vector = new Vector3(0, 0, num);
 		float x = Camera.main.ViewportToWorldPoint(vector).x;
-		Vector3 vector2 = new Vector3((float)1, (float)0, num);
+		Vector3 vector2 = new Vector3(1, 0, num);
 		float x2 = Camera.main.ViewportToWorldPoint(vector2).x;
 		if (GameController.SantaMode == 3)
 		{
@@ -83,7 +83,7 @@ public class House : MonoBehaviour
 			GameController.AriveHome = true;
 			if (GameController.SantaMode == 3)
 			{
-				Destroy((itemMoment1)(thisTransform.gameObject.GetComponent(typeof(itemMoment1))));
+				Destroy(thisTransform.gameObject.GetComponent(typeof(itemMoment1)));
 			}
 		}
 	}

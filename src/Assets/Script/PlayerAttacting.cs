@@ -112,10 +112,10 @@ public class PlayerAttacting : MonoBehaviour
 		{
 			Vector3 temp;
 			temp = thisTransform.position;
-			temp.y = Mathf.SmoothDamp(thisTransform.position.y, (float)0, ref Vel.y, smothXY);
+			temp.y = Mathf.SmoothDamp(thisTransform.position.y, 0, ref Vel.y, smothXY);
 			thisTransform.position = temp;
 			temp = thisTransform.position;
-			temp.x = Mathf.SmoothDamp(thisTransform.position.x, (float)0, ref Vel.x, smothXY);
+			temp.x = Mathf.SmoothDamp(thisTransform.position.x, 0, ref Vel.x, smothXY);
 			thisTransform.position = temp;
 			StartCoroutine_Auto(setcanTrack());
 		}
@@ -131,13 +131,13 @@ public class PlayerAttacting : MonoBehaviour
 	
 	public virtual IEnumerator setcanTrack()
 	{
-		yield return new WaitForSeconds((float)1);
+		yield return new WaitForSeconds(1);
 		PlayerDive.canTrack = true;
 	}
 	
 	public virtual IEnumerator setcheckBellOne()
 	{
-		yield return new WaitForSeconds((float)1);
+		yield return new WaitForSeconds(1);
 		checkBellOne = false;
 	}
 	
@@ -259,7 +259,7 @@ public class PlayerAttacting : MonoBehaviour
 			temp.z = 1;
 			GameOVerMenu.localScale = temp;
 		}
-		((UIPanelBase)((UIPanel)((GameOVerMenu)).GetComponent(typeof(UIPanel)))).BringIn();
+		((UIPanel)GameOVerMenu.GetComponent(typeof(UIPanel))).BringIn();
 		GameController.TimeTheEnd = true;
 		PlayerTouchFly_Controller.touchPlay = false;
 		Pause.active = false;

@@ -172,7 +172,7 @@ public class SpanserGiftDive : MonoBehaviour
 			Vector3 heatAngles = heat.transform.eulerAngles;
 			heatAngles.z = 90;
 			heat.transform.eulerAngles = heatAngles;
-			Destroy((Destroyer)heat.gameObject.GetComponent(typeof(Destroyer)));
+			Destroy(heat.gameObject.GetComponent(typeof(Destroyer)));
 			heat.gameObject.AddComponent(typeof(itemMoment1));
 		}
 	}
@@ -186,7 +186,7 @@ public class SpanserGiftDive : MonoBehaviour
 			Vector3 bellAngles = bell.transform.eulerAngles;
 			bellAngles.z = 90;
 			bell.transform.eulerAngles = bellAngles;
-			Destroy((RendomMovementUPdown)bell.gameObject.GetComponent(typeof(RendomMovementUPdown)));
+			Destroy(bell.gameObject.GetComponent(typeof(RendomMovementUPdown)));
 			bell.gameObject.AddComponent(typeof(itemMoment1));
 		}
 	}
@@ -198,7 +198,7 @@ public class SpanserGiftDive : MonoBehaviour
 		{
 			Transform star = (Transform)Instantiate(this.star, new Vector3(thisTransform.position.x + 20, randY, thisTransform.position.z), Quaternion.identity);
 			star.gameObject.AddComponent(typeof(itemMoment1));
-			Destroy((StarsMovement)star.gameObject.GetComponent(typeof(StarsMovement)));
+			Destroy(star.gameObject.GetComponent(typeof(StarsMovement)));
 			Vector3 starAngles = star.transform.eulerAngles;
 			starAngles.z = 90;
 			star.transform.eulerAngles = starAngles;
@@ -214,8 +214,8 @@ public class SpanserGiftDive : MonoBehaviour
 			Vector3 magAngles = mag.transform.eulerAngles;
 			magAngles.z = 90;
 			mag.transform.eulerAngles = magAngles;
-			Destroy((Destroyer)mag.gameObject.GetComponent(typeof(Destroyer)));
-			Destroy((RendomMovementUPdown)mag.gameObject.GetComponent(typeof(RendomMovementUPdown)));
+			Destroy(mag.gameObject.GetComponent(typeof(Destroyer)));
+			Destroy(mag.gameObject.GetComponent(typeof(RendomMovementUPdown)));
 			mag.gameObject.AddComponent(typeof(itemMoment1));
 		}
 	}

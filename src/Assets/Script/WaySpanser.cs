@@ -272,7 +272,7 @@ public class WaySpanser : MonoBehaviour
 										BoxColliderForward += 1024;
 
 										if (NumWay == 1) {
-												((BoxCollider)way.GetComponent (typeof(BoxCollider))).size = new Vector3 ((float)BoxColliderForward, 200, 300);
+												((BoxCollider)way.GetComponent (typeof(BoxCollider))).size = new Vector3 (BoxColliderForward, 200, 300);
 												((BoxCollider)way.GetComponent (typeof(BoxCollider))).center = new Vector3 (500, 0, 0);
 										} else {
 												Destroy (way.GetComponent (typeof(BoxCollider)));
@@ -304,7 +304,7 @@ public class WaySpanser : MonoBehaviour
 											}
 
 											BoxColliderForward+=1024;
-											((BoxCollider)way.GetComponent(typeof(BoxCollider))).size= new Vector3((float)BoxColliderForward, 200, 300);
+											((BoxCollider)way.GetComponent(typeof(BoxCollider))).size= new Vector3(BoxColliderForward, 200, 300);
 											if(NumWay%2 !=0){
 												((BoxCollider)way.GetComponent(typeof(BoxCollider))).center=new Vector3(500, 0, 0);
 											}
@@ -341,7 +341,7 @@ public class WaySpanser : MonoBehaviour
 					BoxColliderForward += 1017;
 
 					if (NumWay == 1) {
-						((BoxCollider)way.GetComponent (typeof(BoxCollider))).size = new Vector3 ((float)BoxColliderForward, 200, 300);
+						((BoxCollider)way.GetComponent (typeof(BoxCollider))).size = new Vector3 (BoxColliderForward, 200, 300);
 						((BoxCollider)way.GetComponent (typeof(BoxCollider))).center = new Vector3 (500, 0, 0);
 					} else {
 						Destroy (way.GetComponent (typeof(BoxCollider)));
@@ -375,7 +375,7 @@ public class WaySpanser : MonoBehaviour
 						}
 
 						BoxColliderForward+=1017;
-						((BoxCollider)way.GetComponent(typeof(BoxCollider))).size= new Vector3((float)BoxColliderForward, 200, 300);
+						((BoxCollider)way.GetComponent(typeof(BoxCollider))).size= new Vector3(BoxColliderForward, 200, 300);
 
 						if(NumWay%2 !=0){
 							((BoxCollider)way.GetComponent(typeof(BoxCollider))).center=new Vector3(508.5f, 0, 0);
@@ -423,7 +423,7 @@ public class WaySpanser : MonoBehaviour
 					BoxColliderForward += 1017;
 
 					if (NumWay == 1) {
-						((BoxCollider)way.GetComponent (typeof(BoxCollider))).size = new Vector3 ((float)BoxColliderForward, 200, 300);
+						((BoxCollider)way.GetComponent (typeof(BoxCollider))).size = new Vector3 (BoxColliderForward, 200, 300);
 						((BoxCollider)way.GetComponent (typeof(BoxCollider))).center = new Vector3 (-508.5f, 0, 0);
 					} else {
 						Destroy (way.GetComponent (typeof(BoxCollider)));
@@ -458,7 +458,7 @@ public class WaySpanser : MonoBehaviour
 						}
 
 						BoxColliderForward+=1017;
-						((BoxCollider)way.GetComponent(typeof(BoxCollider))).size= new Vector3((float)BoxColliderForward, 200, 300);
+						((BoxCollider)way.GetComponent(typeof(BoxCollider))).size= new Vector3(BoxColliderForward, 200, 300);
 
 						if(NumWay%2 !=0){
 							((BoxCollider)way.GetComponent(typeof(BoxCollider))).center=new Vector3(508.5f, 0, 0);

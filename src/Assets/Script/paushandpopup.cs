@@ -10,7 +10,7 @@ public GameObject gameController ;
 		   Input.GetKeyDown(KeyCode.Home)   || 
 		   Input.GetKeyDown(KeyCode.Menu)){
 
-		((UIPanelBase) mPanel). BringIn();
+		mPanel.BringIn();
 		paush ();
 		
 		 }
@@ -20,7 +20,7 @@ public GameObject gameController ;
 	
 	public void OnApplicationPause (){
  		Debug.Log ("On Pause") ;
-		((UIPanelBase) mPanel). BringIn();
+		mPanel.BringIn();
 		paush ();
 	}
  	public void paush (){

@@ -51,7 +51,7 @@ public class PlayerTouchFly_Controller : MonoBehaviour
 		buttonPlayNext.active=false;
 		
 		transform.rigidbody.isKinematic=false;
-		trickAudio = gameObject.AddComponent<AudioSource>() as AudioSource;
+		trickAudio = gameObject.AddComponent<AudioSource>();
 		StartCoroutine(StartCount());
 		 
 		
