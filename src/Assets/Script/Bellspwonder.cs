@@ -18,25 +18,15 @@ public class Bellspwonder : MonoBehaviour
 
     public virtual void Update()
     {
-        bool spawnOn = true;
         if (!GameController.TimeTheEnd && !GameController.IsPause && !GameController.IsGameOver && !GameController.IsGameSucsec && GameController.timePluse <= (GameController.timeTheEnd - 10f))
         {
             float newY = this.initPos.x + Mathf.PingPong(Time.time * this.speed, this.yPos);
             Vector3 position = this.transform.position;
             position.y = newY;
             this.transform.position = position;
-            if (GameController.spwners == spawnOn)
+            if (GameController.spwners)
             {
-                bool readyToFire;
-                if (Time.time > (this.lastShot + this.Spawn))
-                {
-                    readyToFire = true;
-                }
-                else
-                {
-                    readyToFire = false;
-                }
-                if (readyToFire && !GameController.BellActive)
+                if (Time.time > (this.lastShot + this.Spawn) && !GameController.BellActive)
                 {
                     base.StartCoroutine(this.Tofire());
                 }

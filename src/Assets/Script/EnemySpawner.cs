@@ -20,7 +20,6 @@ public class EnemySpawner : MonoBehaviour
 
     public virtual void Update()
     {
-        bool spawnOn = true;
         if (!GameController.TimeTheEnd && !GameController.IsPause && !GameController.IsGameOver && !GameController.IsGameSucsec && GameController.timePluse < (GameController.timeTheEnd - 15f))
         {
             if (!this.isSpawnSet)
@@ -71,18 +70,9 @@ public class EnemySpawner : MonoBehaviour
             Vector3 position = this.transform.position;
             position.y = newY;
             this.transform.position = position;
-            if ((GameController.timePluse > (this.lastShot + this.Spawn)) && (GameController.spwners == spawnOn))
+            if ((GameController.timePluse > (this.lastShot + this.Spawn)) && GameController.spwners)
             {
-                bool timeRunning;
                 if (GameController.timePluse != 0f)
-                {
-                    timeRunning = true;
-                }
-                else
-                {
-                    timeRunning = false;
-                }
-                if (timeRunning)
                 {
                     this.lastShot = GameController.timePluse;
                     this.isSpawnSet = false;

@@ -30,7 +30,6 @@ public class GIftRotationMovement : MonoBehaviour
 
     public virtual void Update()
     {
-        bool magnetOn = true;
         if (!GameController.TimeTheEnd && !GameController.IsPause && !GameController.IsGameOver && !GameController.IsGameSucsec)
         {
             GameObject player;
@@ -44,7 +43,7 @@ public class GIftRotationMovement : MonoBehaviour
             }
             this.dir = player.transform.position - this.transform.position;
             this.dir = this.dir.normalized;
-            if (GameController.UseMag == magnetOn)
+            if (GameController.UseMag)
             {
                 tim -= 1f * Time.deltaTime;
             }
@@ -58,8 +57,7 @@ public class GIftRotationMovement : MonoBehaviour
 
     public virtual void OnTriggerStay(Collider col)
     {
-        bool magnetOn = true;
-        if ((col.gameObject.tag == "shiel") && (GameController.UseMag == magnetOn))
+        if ((col.gameObject.tag == "shiel") && GameController.UseMag)
         {
             if (GameController.bellpower)
             {

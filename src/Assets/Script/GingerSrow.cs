@@ -25,8 +25,6 @@ public class GingerSrow : MonoBehaviour
 			float num = transform.position.y - Camera.main.transform.position.y;
 			Vector3 vector = new Vector3(0, 0, num);
 			float x = Camera.main.ViewportToWorldPoint(vector).x;
-			Vector3 vector2 = new Vector3(1, 0, num);
-			float x2 = Camera.main.ViewportToWorldPoint(vector2).x;
 			if (thisTransform.position.x <= (x + ran1) && (timeSphere + 5) < Time.time && RanShooting == 2)
 			{
 				Transform transform;

@@ -73,9 +73,7 @@ public class PlayerAttacting : MonoBehaviour
 	
 	public virtual void checkState()
 	{
-		bool flag;
-		flag = true;
-		if (GameController.IsGameOver == flag && !playhaveReqisLoad)
+		if (GameController.IsGameOver && !playhaveReqisLoad)
 		{
 			buttonReload.active = true;
 			buttonHome.active = true;
@@ -84,7 +82,7 @@ public class PlayerAttacting : MonoBehaviour
 			PlayHavenManager.instance.OpenNotification();
 			((PlayHavenContentRequester)(playhvenreq.GetComponent(typeof(PlayHavenContentRequester)))).Request();
 		}
-		else if (GameController.IsGameSucsec == flag && !playhaveReqisLoad)
+		else if (GameController.IsGameSucsec && !playhaveReqisLoad)
 		{
 			buttonReload.active = false;
 			buttonHome.active = false;
@@ -97,18 +95,16 @@ public class PlayerAttacting : MonoBehaviour
 	
 	public virtual void Update()
 	{
-		bool flag;
-		flag = true;
 		if (GameController.SantaMode == 1 && transform.position.y <= -20 && !GameController.IsGameOver)
 		{
 			GameController.IsGameOver = true;
 			paush();
 		}
-		if (GameController.IsGameOver == flag || GameController.IsGameSucsec == flag)
+		if (GameController.IsGameOver || GameController.IsGameSucsec)
 		{
 			checkState();
 		}
-		if (GameController.SantaMode == 3 && !PlayerDive.canTrack && GameController.BellActive == flag)
+		if (GameController.SantaMode == 3 && !PlayerDive.canTrack && GameController.BellActive)
 		{
 			Vector3 temp;
 			temp = thisTransform.position;
@@ -119,7 +115,7 @@ public class PlayerAttacting : MonoBehaviour
 			thisTransform.position = temp;
 			StartCoroutine_Auto(setcanTrack());
 		}
-		if (!GameController.BellActive && GameController.SantaMode == 3 && checkBellOne == flag)
+		if (!GameController.BellActive && GameController.SantaMode == 3 && checkBellOne)
 		{
 			Vector3 temp;
 			temp = thisTransform.position;

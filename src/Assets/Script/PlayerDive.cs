@@ -114,11 +114,9 @@ public class PlayerDive : MonoBehaviour
 				{
 					Vector2 deltaPos = Input.GetTouch(0).deltaPosition;
 					float clampY = Mathf.Clamp(transform.position.y, -13, 13);
-					Vector3 localPosition1;
 					var position1 = transform.position;
-					float localY;
-					position1.y = (localY = clampY);
-					transform.position = (localPosition1 = position1);
+					position1.y = clampY;
+					transform.position = position1;
 					transform.Translate(deltaPos.y * speed / 2, 0, 0);
 					MoveMent();
 				}
@@ -135,19 +133,13 @@ public class PlayerDive : MonoBehaviour
 			else if (checkIt == true && !isRuner)
 			{
 				thisTransform.Translate(-0.7f * 30 * Time.deltaTime, 0, 0);
-				int X;
-				var X_curly2 = (X = -30);
-				Vector3 transformEulerRotation2;
-				var transformEulerRotation = (transformEulerRotation2 = SantaHead.eulerAngles);
-				float transformX;
-				transformEulerRotation.x = (transformX = X_curly2);
-				SantaHead.eulerAngles = (transformEulerRotation2 = transformEulerRotation);
+				var headAngles = SantaHead.eulerAngles;
+				headAngles.x = -30;
+				SantaHead.eulerAngles = headAngles;
 				float posY = Mathf.SmoothDamp(thisTransform.position.y, -7, ref veloY, 1);
-				Vector3 localPosition2;
 				var position2 = thisTransform.position;
-				float localy;
-				position2.y = (localy = posY);
-				thisTransform.position = (localPosition2 = position2);
+				position2.y = posY;
+				thisTransform.position = position2;
 			}
 			if (isRuner == true)
 			{
@@ -155,17 +147,13 @@ public class PlayerDive : MonoBehaviour
 			}
 
 			float clampY1 = Mathf.Clamp(thisTransform.position.y, -13, 13);
-			Vector3 localPosition3;
 			var position3 = thisTransform.position;
-			float localY1;
-			position3.y = (localY1 = clampY1);
-			thisTransform.position = (localPosition3 = position3);
+			position3.y = clampY1;
+			thisTransform.position = position3;
 			float clampZ = Mathf.Clamp(thisTransform.position.z, 0, 0);
-			Vector3 localPosition4;
 			var position4 = thisTransform.position;
-			float localZ;
-			position4.z = (localZ = clampZ);
-			thisTransform.position = (localPosition4 = position4);
+			position4.z = clampZ;
+			thisTransform.position = position4;
 		}
 	}
 

@@ -146,7 +146,7 @@ public class SpawnserItem
 	{
 		  float posy = UnityEngine.Random.Range(minPos,maxPos);
 	    	  float posx = thisTransform.position.x;
-		Transform HeatTr = Instantiate(Heat, new Vector3(posx, posy, thisTransform.position.z), Quaternion.identity) as Transform;	
+		Instantiate(Heat, new Vector3(posx, posy, thisTransform.position.z), Quaternion.identity);	
 	}
 	
 	public virtual void  createMagnet()

@@ -562,7 +562,6 @@ public class WaySpanser : MonoBehaviour
 	
 	public virtual void OnTriggerExit (Collider other)
 	{
-		bool santaAlive=true;
 
 
 		if(!GameController.IsPause && !GameController.IsGameOver && !GameController.IsGameSucsec && !GameController.TimeTheEnd){
@@ -581,7 +580,7 @@ public class WaySpanser : MonoBehaviour
 				if(GameController.timePluse < GameController.timeTheEnd-10 )
 				{
 					
-					if(GameController.timePluse > lastShot + Spawn1 && GameController.spwners==santaAlive)
+					if(GameController.timePluse > lastShot + Spawn1 && GameController.spwners)
 					{
 						createGinger(other.gameObject);
 						lastShot=GameController.timePluse;
@@ -590,7 +589,7 @@ public class WaySpanser : MonoBehaviour
 				}
 				else if(GameController.timePluse >= GameController.timeTheEnd && create1==1)
 				{
-					Transform organ= (Transform)Instantiate(HouseTr,new Vector3(other.gameObject.transform.position.x,-4,5),Quaternion.identity);
+					Instantiate(HouseTr,new Vector3(other.gameObject.transform.position.x,-4,5),Quaternion.identity);
 					
 					create1=2;
 				}

@@ -18,7 +18,6 @@ public GameObject target ;
  		Pause = GameObject.Find("Pause") ;
 		target 			= 	GameObject.Find("Camera");
  		Players = GameObject.Find("Player");
-		Transform i  = (Transform) Players.GetComponent(typeof(Transform));
 		audioTrick 			= (AudioSource) gameObject.AddComponent(typeof(AudioSource));
 	}
 	 
@@ -26,7 +25,6 @@ public GameObject target ;
 	}
 	
 	public IEnumerator OnTriggerEnter ( Collider col  ){
-	    bool isHit = true;
 
 	    float delayTODie = 0.1f;
 
@@ -50,9 +48,8 @@ public GameObject target ;
 		}else{
  		transform.rigidbody.isKinematic = false ;
 		transform.rigidbody.AddForce (0,-30 ,0);
-		int i = -3;
  		var v = transform.position;
-		v.z = i ;
+		v.z = -3 ;
 		transform.position = v ;
 		transform.Rotate(Random.Range(50, 120) , Random.Range(-40, 40) ,0 , Space.World);
 		}
@@ -76,7 +73,7 @@ public GameObject target ;
 		audioTrick.PlayOneShot(santaLossHeart) ;
 		}
 	   }
- 		if(col.gameObject.tag == "Player" && GameController.BellActive == isHit){
+ 		if(col.gameObject.tag == "Player" && GameController.BellActive){
 		 	    
 		if (GameController.SantaMode == 3){
 		timeDestroy = delayTODie;
@@ -118,17 +115,14 @@ public GameObject target ;
 	public void paush (){
 
 	if (GameController.SantaMode == 1){
- 		int Mx = 1 ;
 		Vector3 storeM = GameOVerMenu.transform.localScale;
- 		storeM.x = Mx ;
+ 		storeM.x = 1 ;
 		GameOVerMenu.transform.localScale = storeM;
- 		 Mx = 1 ;
 		storeM = GameOVerMenu.transform.localScale;
- 		storeM.y = Mx ;
+ 		storeM.y = 1 ;
 		GameOVerMenu.transform.localScale = storeM;
- 		 Mx = 1 ;
 		storeM = GameOVerMenu.transform.localScale;
- 		storeM.z = Mx ;
+ 		storeM.z = 1 ;
 		GameOVerMenu.transform.localScale = storeM;
 
  		}

@@ -26,17 +26,14 @@ public GameObject gameController ;
  	public void paush (){
 	if (GameController.SantaMode == 1){	
 		GameMenu = GameObject.Find("MenuPanel").transform;
- 		float Mx = 2.5f;
 		Vector3 storeM = GameMenu.localScale;
- 		storeM.x = Mx ;
+ 		storeM.x = 2.5f ;
 		GameMenu.localScale = storeM;
- 		 Mx = 2.5f;
 		storeM = GameMenu.localScale;
- 		storeM.y = Mx ;
+ 		storeM.y = 2.5f ;
 		GameMenu.localScale = storeM;
- 		 Mx = 2.5f;
 		storeM = GameMenu.localScale;
- 		storeM.z = Mx ;
+ 		storeM.z = 2.5f ;
 		GameMenu.localScale = storeM;
 
  		}

@@ -101,7 +101,6 @@ public class PlayerTouchFly_Controller : MonoBehaviour
 			} else {
 				if(GameController.bellpower == true)
 					transform.Rotate(3*Time.deltaTime,0,0);
-				var timePlus = Mathf.Clamp(Time.time, 1, 28);
 				if (Input.GetButton("Fire1") && touchPlay == true) {
 					rigidbody.AddForce (0, FlySpeed, 0);			
 					transform.eulerAngles = new Vector3 (0, 0, 5);

@@ -8,11 +8,10 @@ public class RotatingEnginePlayer : MonoBehaviour
 	// Update is called once per frame
 	public virtual void  Update ()
 	{
-		var ok = true;
 		Speedtime = (int) (10*Time.time);
 		
 		
-		if (Input.GetButton("Fire1") && PlayerTouchFly_Controller.touchPlay == ok)
+		if (Input.GetButton("Fire1") && PlayerTouchFly_Controller.touchPlay)
 			transform.eulerAngles = new Vector3(0,180,-30);
 		else
 			transform.eulerAngles = new Vector3(0,180,-1);
