@@ -21,7 +21,7 @@ public class ColliderDown : MonoBehaviour
 	
 	public virtual void Update()
 	{
-		float x;
+		float y;
 		Vector3 temp;
 		temp = thisTransform.position;
 		temp.x = tagPos.position.x;
@@ -30,9 +30,9 @@ public class ColliderDown : MonoBehaviour
 		{
 			GoDown();
 		}
-		x = Mathf.Clamp(thisTransform.position.y, thisTransform.position.y, 6);
+		y = Mathf.Clamp(thisTransform.position.y, thisTransform.position.y, 6);
 		temp = thisTransform.position;
-		temp.y = x;
+		temp.y = y;
 		thisTransform.position = temp;
 	}
 	

@@ -12,10 +12,10 @@ public class Destroyer : MonoBehaviour
 	
 	public virtual void Update()
 	{
-		float num = transform.position.y - Camera.main.transform.position.y;
-		Vector3 vector = new Vector3(0, 0, num);
-		float x = Camera.main.ViewportToWorldPoint(vector).x;
-		if (!((thisTransform.position.x + GameController.timeDestroyer) >= x))
+		float depth = transform.position.y - Camera.main.transform.position.y;
+		Vector3 leftPoint = new Vector3(0, 0, depth);
+		float leftEdge = Camera.main.ViewportToWorldPoint(leftPoint).x;
+		if (!((thisTransform.position.x + GameController.timeDestroyer) >= leftEdge))
 		{
 			Destroy(transform.gameObject);
 		}

@@ -22,19 +22,19 @@ public class GingerSrow : MonoBehaviour
 	{
 		if (!GameController.TimeTheEnd && !GameController.IsPause && !GameController.IsGameOver && !GameController.IsGameSucsec)
 		{
-			float num = transform.position.y - Camera.main.transform.position.y;
-			Vector3 vector = new Vector3(0, 0, num);
-			float x = Camera.main.ViewportToWorldPoint(vector).x;
-			if (thisTransform.position.x <= (x + ran1) && (timeSphere + 5) < Time.time && RanShooting == 2)
+			float depth = transform.position.y - Camera.main.transform.position.y;
+			Vector3 leftPoint = new Vector3(0, 0, depth);
+			float leftEdge = Camera.main.ViewportToWorldPoint(leftPoint).x;
+			if (thisTransform.position.x <= (leftEdge + ran1) && (timeSphere + 5) < Time.time && RanShooting == 2)
 			{
-				Transform transform;
-				transform = (Transform)Instantiate(Sphere, new Vector3(thisTransform.position.x, -5.75f, 1), Quaternion.identity);
-				if (!(transform.gameObject == null))
+				Transform sphere;
+				sphere = (Transform)Instantiate(Sphere, new Vector3(thisTransform.position.x, -5.75f, 1), Quaternion.identity);
+				if (!(sphere.gameObject == null))
 				{
-					transform.name = "Sphere";
-					transform.parent = thisTransform;
-					transform.gameObject.AddComponent(typeof(Destroyer));
-					transform.rigidbody.AddForce((Vector3.left) * 600);
+					sphere.name = "Sphere";
+					sphere.parent = thisTransform;
+					sphere.gameObject.AddComponent(typeof(Destroyer));
+					sphere.rigidbody.AddForce((Vector3.left) * 600);
 				}
 				timeSphere = Time.time;
 			}

@@ -66,11 +66,9 @@ public class House : MonoBehaviour
 	
 	public virtual void Update()
 	{
-		float num = transform.position.y - Camera.main.transform.position.y;
-		Vector3 vector = new Vector3(0, 0, num);
-		float x = Camera.main.ViewportToWorldPoint(vector).x;
-		Vector3 vector2 = new Vector3(1, 0, num);
-		float x2 = Camera.main.ViewportToWorldPoint(vector2).x;
+		float depth = transform.position.y - Camera.main.transform.position.y;
+		Vector3 rightPoint = new Vector3(1, 0, depth);
+		float rightEdge = Camera.main.ViewportToWorldPoint(rightPoint).x;
 		if (GameController.SantaMode == 3)
 		{
 			if (!(thisTransform.position.x >= 60))
@@ -78,7 +76,7 @@ public class House : MonoBehaviour
 				GameController.AriveHome = true;
 			}
 		}
-		if (!(thisTransform.position.x >= (x2 + Distna)))
+		if (!(thisTransform.position.x >= (rightEdge + Distna)))
 		{
 			GameController.AriveHome = true;
 			if (GameController.SantaMode == 3)

@@ -14,8 +14,8 @@ public class RendomMovementUPdown : MonoBehaviour
 	public virtual void  Update ()
 	{
 		if (!GameController.TimeTheEnd && !GameController.IsPause && !GameController.IsGameOver && !GameController.IsGameSucsec) {
-			float newX = initPos.x + Mathf.PingPong (Time.time * yTime, yPos);			
-			transform.position = new Vector3 (transform.position.x, newX, transform.position.z);		
+			float newY = initPos.x + Mathf.PingPong (Time.time * yTime, yPos);			
+			transform.position = new Vector3 (transform.position.x, newY, transform.position.z);		
 			if(GameController.SantaMode == 2 && GameController.AriveHome== false)
 				transform.Translate(speed * Time.deltaTime,0,0);	
 			if(transform.position.x <= -18)
