@@ -24,47 +24,47 @@ public class EnemySpawner : MonoBehaviour
         {
             if (!this.isSpawnSet)
             {
-            this.isSpawnSet = true;
-            if (GameController.LevelSanta == 1)
-            {
-                this.Spawn = UnityEngine.Random.Range(9, 15);
-            }
-            if (GameController.LevelSanta == 2)
-            {
-                this.Spawn = UnityEngine.Random.Range(7, 10);
-            }
-            if (GameController.LevelSanta == 3)
-            {
-                this.Spawn = UnityEngine.Random.Range(3, 5);
-            }
-            if (GameController.LevelSanta == 4)
-            {
-                this.Spawn = UnityEngine.Random.Range(2, 3);
-            }
-            if (GameController.LevelSanta == 5)
-            {
-                this.Spawn = UnityEngine.Random.Range(1, 3);
-            }
-            if (GameController.LevelSanta == 6)
-            {
-                this.Spawn = UnityEngine.Random.Range(1, 3);
-            }
-            if (GameController.LevelSanta == 7)
-            {
-                this.Spawn = UnityEngine.Random.Range(1, 2);
-            }
-            if (GameController.LevelSanta == 8)
-            {
-                this.Spawn = UnityEngine.Random.Range(1, 2);
-            }
-            if (GameController.LevelSanta == 9)
-            {
-                this.Spawn = UnityEngine.Random.Range(1, 2);
-            }
-            if (GameController.LevelSanta >= 10)
-            {
-                this.Spawn = UnityEngine.Random.Range(1, 1);
-            }
+                this.isSpawnSet = true;
+                if (GameController.LevelSanta == 1)
+                {
+                    this.Spawn = UnityEngine.Random.Range(9, 15);
+                }
+                if (GameController.LevelSanta == 2)
+                {
+                    this.Spawn = UnityEngine.Random.Range(7, 10);
+                }
+                if (GameController.LevelSanta == 3)
+                {
+                    this.Spawn = UnityEngine.Random.Range(3, 5);
+                }
+                if (GameController.LevelSanta == 4)
+                {
+                    this.Spawn = UnityEngine.Random.Range(2, 3);
+                }
+                if (GameController.LevelSanta == 5)
+                {
+                    this.Spawn = UnityEngine.Random.Range(1, 3);
+                }
+                if (GameController.LevelSanta == 6)
+                {
+                    this.Spawn = UnityEngine.Random.Range(1, 3);
+                }
+                if (GameController.LevelSanta == 7)
+                {
+                    this.Spawn = UnityEngine.Random.Range(1, 2);
+                }
+                if (GameController.LevelSanta == 8)
+                {
+                    this.Spawn = UnityEngine.Random.Range(1, 2);
+                }
+                if (GameController.LevelSanta == 9)
+                {
+                    this.Spawn = UnityEngine.Random.Range(1, 2);
+                }
+                if (GameController.LevelSanta >= 10)
+                {
+                    this.Spawn = UnityEngine.Random.Range(1, 1);
+                }
             }
             float newY = Mathf.PingPong(Time.time, 3f);
             Vector3 position = this.transform.position;

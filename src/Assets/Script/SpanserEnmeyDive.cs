@@ -43,47 +43,47 @@ public class SpanserEnmeyDive : MonoBehaviour
 			{
 				if (!isSpawnSet)
 				{
-				isSpawnSet = true;
-				if (GameController.LevelSanta == 1)
-				{
-					Spawn = Random.Range(9, 20);
-				}
-				if (GameController.LevelSanta == 2)
-				{
-					Spawn = Random.Range(7, 10);
-				}
-				if (GameController.LevelSanta == 3)
-				{
-					Spawn = Random.Range(3, 5);
-				}
-				if (GameController.LevelSanta == 4)
-				{
-					Spawn = Random.Range(2, 3);
-				}
-				if (GameController.LevelSanta == 5)
-				{
-					Spawn = Random.Range(1, 3);
-				}
-				if (GameController.LevelSanta == 6)
-				{
-					Spawn = Random.Range(1, 3);
-				}
-				if (GameController.LevelSanta == 7)
-				{
-					Spawn = Random.Range(1, 2);
-				}
-				if (GameController.LevelSanta == 8)
-				{
-					Spawn = Random.Range(1, 2);
-				}
-				if (GameController.LevelSanta == 9)
-				{
-					Spawn = Random.Range(1, 2);
-				}
-				if (GameController.LevelSanta >= 10)
-				{
-					Spawn = Random.Range(1, 1);
-				}
+					isSpawnSet = true;
+					if (GameController.LevelSanta == 1)
+					{
+						Spawn = Random.Range(9, 20);
+					}
+					if (GameController.LevelSanta == 2)
+					{
+						Spawn = Random.Range(7, 10);
+					}
+					if (GameController.LevelSanta == 3)
+					{
+						Spawn = Random.Range(3, 5);
+					}
+					if (GameController.LevelSanta == 4)
+					{
+						Spawn = Random.Range(2, 3);
+					}
+					if (GameController.LevelSanta == 5)
+					{
+						Spawn = Random.Range(1, 3);
+					}
+					if (GameController.LevelSanta == 6)
+					{
+						Spawn = Random.Range(1, 3);
+					}
+					if (GameController.LevelSanta == 7)
+					{
+						Spawn = Random.Range(1, 2);
+					}
+					if (GameController.LevelSanta == 8)
+					{
+						Spawn = Random.Range(1, 2);
+					}
+					if (GameController.LevelSanta == 9)
+					{
+						Spawn = Random.Range(1, 2);
+					}
+					if (GameController.LevelSanta >= 10)
+					{
+						Spawn = Random.Range(1, 1);
+					}
 				}
 				if ((GameController.timePluse > (lastShot + Spawn)) && GameController.spwners == true)
 				{
